@@ -1,0 +1,12 @@
+using Newtonsoft.Json;
+
+namespace ApiImendes.Models
+{
+    public abstract class BaseEntity : ModelBaseImendes
+    {
+        protected BaseEntity()
+        {
+
+        }
+    }
+}

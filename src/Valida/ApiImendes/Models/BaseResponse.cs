@@ -1,0 +1,12 @@
+using Newtonsoft.Json;
+
+namespace ApiImendes.Models
+{
+    public class BaseResponse : ModelBaseImendes
+    {
+        public BaseResponse()
+        {
+
+        }
+    }
+}

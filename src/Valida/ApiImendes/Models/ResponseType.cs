@@ -1,0 +1,7 @@
+namespace ApiImendes.Models
+{
+    public enum ResponseType
+    {
+        Json, Csv, Xml
+    }
+}

@@ -1,0 +1,7 @@
+namespace ApiImendes.Requests.EnviaRecebeDados
+{
+    public class DadosRemoveDevolvidosProdutoRequest
+    {
+        public string id { get; set; }
+    }
+}

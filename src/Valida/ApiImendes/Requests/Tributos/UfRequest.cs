@@ -1,0 +1,10 @@
+using Newtonsoft.Json;
+
+namespace ApiImendes.Requests.Tributos
+{
+    [JsonObject(MemberSerialization.OptOut)]
+    public class UfRequest
+    {
+        public string UF { get; set; }
+    }
+}
