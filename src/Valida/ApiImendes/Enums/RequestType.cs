@@ -1,0 +1,10 @@
+namespace ApiImendes.Enums
+{
+    /// <summary>
+    /// Tipos de requisição enviadas ao iMendes
+    /// </summary>
+    public enum RequestType
+    {
+        Post
+    }
+}
