@@ -29,6 +29,7 @@ namespace ImendesStub
             var listener = new HttpListener();
             listener.Prefixes.Add(prefixo);
             listener.Start();
+            string caminhoLogin = new Uri(prefixo).AbsolutePath + "Login";
             new Thread(() =>
             {
                 while (listener.IsListening)
@@ -37,16 +38,16 @@ namespace ImendesStub
                     try { context = listener.GetContext(); }
                     catch (HttpListenerException) { return; }
                     catch (ObjectDisposedException) { return; }
-                    atender(context, prefixo, cnpj, senha);
+                    atender(context, caminhoLogin, cnpj, senha);
                 }
             }) { IsBackground = true }.Start();
             return listener;
         }
 
-        private static void atender(HttpListenerContext context, string prefixo, string cnpj, string senha)
+        private static void atender(HttpListenerContext context, string caminhoLogin, string cnpj, string senha)
         {
             var response = context.Response;
-            if (context.Request.HttpMethod != "POST" || context.Request.Url.AbsolutePath != new Uri(prefixo).AbsolutePath + "Login")
+            if (context.Request.HttpMethod != "POST" || context.Request.Url.AbsolutePath != caminhoLogin)
             {
                 response.StatusCode = 404;
             }
