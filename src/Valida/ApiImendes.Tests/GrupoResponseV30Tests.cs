@@ -50,5 +50,20 @@ namespace ApiImendes.Tests
             Assert.Equal("Op: 5102 CST CBS/IBS: 000 cClassTrib: 000001 P.CBS 1 P.IBS UF 0 P.IBS Mun 0 CST ICMS: 40   PIS/COFINS: 07",
                 grupo.createNomeForClasseImposto(5102, "RJ"));
         }
+
+        [Fact]
+        public void createNomeForClasseImposto_ufSemRegraDeixaEmBrancoAsPartesDaUf()
+        {
+            var grupo = ModelBaseImendes.fromJson<GrupoResponseV30>(Grupo);
+
+            Assert.Null(grupo.getCaracTribByUf("MG"));
+            Assert.Equal("Op: 5102 CST CBS/IBS: 000 cClassTrib: 000001 P.CBS 1 P.IBS UF  P.IBS Mun  CST ICMS:   "
+                + " PIS/COFINS: 01 P.PIS: 2 P.COFINS: 7",
+                grupo.createNomeForClasseImposto(5102, "MG"));
+
+            grupo.regras.Clear();
+            Assert.Null(grupo.getCaracTribByUf("SP"));
+            Assert.StartsWith("Op: 5102 CST CBS/IBS: 000", grupo.createNomeForClasseImposto(5102, "SP"));
+        }
     }
 }

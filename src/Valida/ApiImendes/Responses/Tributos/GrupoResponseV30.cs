@@ -37,13 +37,13 @@ codigoOperacaoVenda,
 this.cbs.cst,
 this.cbs.cClassTrib,
 this.cbs.aliquota,
-this.getCaracTribByUf(uf).ibs.ibsUF,
-this.getCaracTribByUf(uf).ibs.ibsMun,
-ufResponse.cfop.getCaracTrib().cst,
-ufResponse.cfop.getCaracTrib().csosn.isNotEmpty() ? "CSOSN : " + ufResponse.cfop.getCaracTrib().csosn : string.Empty,
-ufResponse.cfop.getCaracTrib().getAliqIcms().isNotZero() ? string.Format(" P.ICMS: {0}", ufResponse.cfop.getCaracTrib().getAliqIcms()) : string.Empty,
-ufResponse.cfop.getCaracTrib().aliqIcmsSt.isNotZero() ? string.Format(" P.ST: {0}", ufResponse.cfop.getCaracTrib().aliqIcmsSt) : string.Empty,
-ufResponse.cfop.getCaracTrib().iva.isNotZero() ? string.Format(" MVA : {0}", ufResponse.cfop.getCaracTrib().iva) : string.Empty,
+this.getCaracTribByUf(uf)?.ibs.ibsUF,
+this.getCaracTribByUf(uf)?.ibs.ibsMun,
+ufResponse?.cfop.getCaracTrib()?.cst,
+(ufResponse?.cfop.getCaracTrib()?.csosn).isNotEmpty() ? "CSOSN : " + ufResponse.cfop.getCaracTrib().csosn : string.Empty,
+(ufResponse?.cfop.getCaracTrib()?.getAliqIcms() ?? 0).isNotZero() ? string.Format(" P.ICMS: {0}", ufResponse.cfop.getCaracTrib().getAliqIcms()) : string.Empty,
+(ufResponse?.cfop.getCaracTrib()?.aliqIcmsSt ?? 0).isNotZero() ? string.Format(" P.ST: {0}", ufResponse.cfop.getCaracTrib().aliqIcmsSt) : string.Empty,
+(ufResponse?.cfop.getCaracTrib()?.iva ?? 0).isNotZero() ? string.Format(" MVA : {0}", ufResponse.cfop.getCaracTrib().iva) : string.Empty,
 piscofins.cstSai,
 piscofins.aliqPIS.isNotZero() ? string.Format(" P.PIS: {0}", piscofins.aliqPIS) : string.Empty,
 piscofins.aliqCOFINS.isNotZero() ? string.Format(" P.COFINS: {0}", piscofins.aliqCOFINS) : string.Empty
@@ -81,9 +81,9 @@ piscofins.aliqCOFINS.isNotZero() ? string.Format(" P.COFINS: {0}", piscofins.ali
         /// Método que irá trazer o caractereistica tributária.
         /// </summary>
         /// <param name="uf">uf</param>
-        /// <returns>caracteristica tributária</returns>
+        /// <returns>caracteristica tributária ou null caso não encontre</returns>
         public CaracTribResponseV30 getCaracTribByUf(string uf) {
-            return this.regras[0].ufs.Find(i => i.uf.Equals(uf)).cfop.getCaracTrib();
+            return this.getRegraUfResponse(uf)?.cfop.getCaracTrib();
         }
 
         /// <summary>
