@@ -30,20 +30,20 @@ namespace ApiImendes.Responses.Tributos
        
         public string createNomeForClasseImposto(Int32 codigoOperacaoVenda, string uf)
         {
-            UfResponseV30 ufResponse = this.getRegraUfResponse(uf);
+            CaracTribResponseV30 caracTrib = this.getCaracTribByUf(uf);
             return
 (string.Format("Op: {0} CST CBS/IBS: {1} cClassTrib: {2} P.CBS {3} P.IBS UF {4} P.IBS Mun {5} CST ICMS: {6} {7} {8}{9}{10} PIS/COFINS: {11}{12}{13}",
 codigoOperacaoVenda,
 this.cbs.cst,
 this.cbs.cClassTrib,
 this.cbs.aliquota,
-this.getCaracTribByUf(uf)?.ibs.ibsUF,
-this.getCaracTribByUf(uf)?.ibs.ibsMun,
-ufResponse?.cfop.getCaracTrib()?.cst,
-(ufResponse?.cfop.getCaracTrib()?.csosn).isNotEmpty() ? "CSOSN : " + ufResponse.cfop.getCaracTrib().csosn : string.Empty,
-(ufResponse?.cfop.getCaracTrib()?.getAliqIcms() ?? 0).isNotZero() ? string.Format(" P.ICMS: {0}", ufResponse.cfop.getCaracTrib().getAliqIcms()) : string.Empty,
-(ufResponse?.cfop.getCaracTrib()?.aliqIcmsSt ?? 0).isNotZero() ? string.Format(" P.ST: {0}", ufResponse.cfop.getCaracTrib().aliqIcmsSt) : string.Empty,
-(ufResponse?.cfop.getCaracTrib()?.iva ?? 0).isNotZero() ? string.Format(" MVA : {0}", ufResponse.cfop.getCaracTrib().iva) : string.Empty,
+caracTrib?.ibs.ibsUF,
+caracTrib?.ibs.ibsMun,
+caracTrib?.cst,
+(caracTrib?.csosn).isNotEmpty() ? "CSOSN : " + caracTrib.csosn : string.Empty,
+(caracTrib?.getAliqIcms() ?? 0).isNotZero() ? string.Format(" P.ICMS: {0}", caracTrib.getAliqIcms()) : string.Empty,
+(caracTrib?.aliqIcmsSt ?? 0).isNotZero() ? string.Format(" P.ST: {0}", caracTrib.aliqIcmsSt) : string.Empty,
+(caracTrib?.iva ?? 0).isNotZero() ? string.Format(" MVA : {0}", caracTrib.iva) : string.Empty,
 piscofins.cstSai,
 piscofins.aliqPIS.isNotZero() ? string.Format(" P.PIS: {0}", piscofins.aliqPIS) : string.Empty,
 piscofins.aliqCOFINS.isNotZero() ? string.Format(" P.COFINS: {0}", piscofins.aliqCOFINS) : string.Empty
