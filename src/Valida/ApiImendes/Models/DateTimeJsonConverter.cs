@@ -10,9 +10,8 @@ namespace ApiImendes.Models
     {
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            if (value is DateTime)
+            if (value is DateTime date)
             {
-                var date = (DateTime)value;
                 writer.WriteValue($"{date:yyyy-MM-dd}");
             }
             else
@@ -23,10 +22,7 @@ namespace ApiImendes.Models
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
-            string dataEmissao = (string)reader.Value;
-            var dateEmissao = DateTime.ParseExact(dataEmissao, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-
-            return dateEmissao;
+            return DateTime.ParseExact((string)reader.Value, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         public override bool CanConvert(Type objectType)
